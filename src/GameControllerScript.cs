@@ -151,6 +151,7 @@ public class GameControllerScript : MonoBehaviour
 				if (pauseTex.HitTest(touch.position) && touch.phase == TouchPhase.Began)
 				{
 					Time.timeScale=0;
+					AudioListener.volume=0;
 					isPause = true;
 					isGamePlay=false;
 					Buttons.SetActive(false);
@@ -343,7 +344,7 @@ public class GameControllerScript : MonoBehaviour
 				
 			}
 			// The counter is bumped once per pause screen, not once per OnGUI call, because
-			// pauseAd stays true afterwards. The "Pause" flag is set only on every second pause.
+			// pauseAd stays true until Resume. The "Pause" flag is set only on every second pause.
 			if(!pauseAd)
 			{
 				PlayerPrefs.SetInt("PauseCounter",PlayerPrefs.GetInt("PauseCounter")+1);
@@ -376,6 +377,7 @@ public class GameControllerScript : MonoBehaviour
 				}
 				isPause = false;
 				isGamePlay=true;
+				pauseAd = false;
 			}
 			if(GUI.Button(new Rect(Screen.width*0.57f,Screen.height*0.36f,Screen.width*0.05f,Screen.height*0.08f),string.Empty,skin.customStyles[33]))
 			{
@@ -390,6 +392,7 @@ public class GameControllerScript : MonoBehaviour
 				}
 				isPause = false;
 				isGamePlay=true;
+				pauseAd = false;
 			}
 			if(GUI.Button(new Rect(Screen.width*0.35f,Screen.height*0.55f,Screen.width*0.12f,Screen.height*0.05f),string.Empty,skin.customStyles[37]))
 			{	
