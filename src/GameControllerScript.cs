@@ -118,7 +118,7 @@ public class GameControllerScript : MonoBehaviour
 		PlayerPrefs.SetInt("LevelClear",0);
 
 		
-		if(PlayerPrefs.GetString("Sound")=="FALSE")
+		if(PlayerPrefs.GetInt("SoundStatus")!=0)
 		{
 			AudioListener.volume=0;
 		}
@@ -371,7 +371,7 @@ public class GameControllerScript : MonoBehaviour
 				{
 					canvasElements.SetActive(true);
 				}
-				if(PlayerPrefs.GetString("Sound")!="FALSE")
+				if(PlayerPrefs.GetInt("SoundStatus")==0)
 				{
 					AudioListener.volume=1;
 				}
@@ -386,7 +386,7 @@ public class GameControllerScript : MonoBehaviour
 				{
 					Buttons.SetActive(true);
 				}
-				if(PlayerPrefs.GetString("Sound")!="FALSE")
+				if(PlayerPrefs.GetInt("SoundStatus")==0)
 				{
 					AudioListener.volume=1;
 				}

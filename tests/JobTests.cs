@@ -206,6 +206,14 @@ public class JobTests
 	}
 
 	[Fact]
+	public void SoundSwitchedOffInTheSettingsStaysOffInLevels()
+	{
+		Play("tap 100 900", "tap 500 800", "tap 100 950");
+		Assert.Contains("volume 0\n", Level(0, 1, 1));
+		Assert.Contains("timeScale 1  volume 0\n", Play("tap 10 10", "tap 1840 80", "tap 1130 430"));
+	}
+
+	[Fact]
 	public void GameOverWhenTheCountdownEndsOrIsCalled()
 	{
 		Level(1, 3, 3);

@@ -50,11 +50,6 @@ namespace UnityEngine
 			return keys.TryGetValue(key, out object value) && value is int number ? number : 0;
 		}
 
-		public static string GetString(string key)
-		{
-			return keys.TryGetValue(key, out object value) && value is string text ? text : "";
-		}
-
 		public static void SetInt(string key, int value)
 		{
 			keys[key] = value;
