@@ -13,6 +13,7 @@ public class ArrowDirection : MonoBehaviour {
 	void Start () {
 		PlayerPrefs.SetInt("camera_forward",0);
 		PlayerPrefs.SetInt("Counter_arrow",0);
+		PlayerPrefs.SetInt("loadlevel",Application.loadedLevel);
 		rotationSpeed=3f;
 		length_bool=true;
 	}

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
+using N = System.Numerics;
 
 // Each job of ../shared/JOBS.md played through the player's scenes as a user types it, then the
 // rules that the jobs rest on. The engine is static, so the tests of this class run one by one.
@@ -268,5 +269,24 @@ public class JobTests
 		Assert.False(Car().steeringWheelControl);
 		Play("tap 10 10", "tap 1840 360");
 		Assert.Equal(0, PlayerPrefs.GetInt("ControlType"));
+	}
+
+	[Fact]
+	public void GuideArrowFollowsTheBusAndTurnsTowardItsTarget()
+	{
+		Level(0, 2, 2);
+		Assert.Contains("Arrow  active True  position (32, 10, 100) ", Play("tap 10 10", "move 30 0 100", "objects"));
+
+		Program.Start();
+		Level(0, 3, 3);
+		Assert.Equal(6f, GameObject.Find("Arrow").GetComponent<ArrowDirection>().rotationSpeed);
+
+		Program.Start();
+		Level(0, 8, 8);
+		Play("wait 5");
+		Quaternion turned = GameObject.Find("Arrow").transform.rotation;
+		N.Vector3 forward = N.Vector3.Transform(N.Vector3.UnitZ, new N.Quaternion(turned.x, turned.y, turned.z, turned.w));
+		N.Vector3 towardTarget = N.Vector3.Normalize(new N.Vector3(100, 0, 300) - new N.Vector3(0, 5, 0));
+		Assert.True(N.Vector3.Dot(forward, towardTarget) > 0.9999f);
 	}
 }
