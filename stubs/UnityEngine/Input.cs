@@ -40,7 +40,6 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		Escape,
-		Return,
 		Space
 	}
 }
