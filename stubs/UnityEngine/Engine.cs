@@ -21,6 +21,7 @@ namespace UnityEngine
 		internal static bool repaint;
 		internal static int levelToLoad = -1;
 		static Action<int> buildScene;
+		const BindingFlags anyAccess = BindingFlags.Public | BindingFlags.NonPublic;
 
 		internal record Call(MonoBehaviour behaviour, string method, float due);
 
@@ -42,7 +43,7 @@ namespace UnityEngine
 			invokes.Clear();
 			Application.loadedLevel = level;
 			buildScene(level);
-			SendAll("Awake");
+			Send("Awake", anyAccess);
 		}
 
 		public static void Frame(Vector3? tap, KeyCode? key)
@@ -54,21 +55,21 @@ namespace UnityEngine
 				if (!behaviour.started)
 				{
 					behaviour.started = true;
-					Send(behaviour, "Start", BindingFlags.Public | BindingFlags.NonPublic);
+					Send(behaviour, "Start", anyAccess);
 				}
 			}
 			if (Time.timeScale > 0)
-				SendAll("FixedUpdate");
-			SendAll("Update");
+				Send("FixedUpdate", anyAccess);
+			Send("Update", anyAccess);
 			time += Time.deltaTime;
 			foreach (Call call in invokes.FindAll(c => c.due <= time))
 			{
 				invokes.Remove(call);
-				Send(call.behaviour, call.method, BindingFlags.Public | BindingFlags.NonPublic);
+				Send(call.behaviour, call.method, anyAccess);
 			}
 			GUI.tap = tap;
 			repaint = false;
-			SendAll("OnGUI");
+			Send("OnGUI", anyAccess);
 			repaint = true;
 			drawn.Clear();
 			drawn.Add(string.Format(CultureInfo.InvariantCulture, "scene {0}  timeScale {1}  volume {2}", Application.loadedLevel, Time.timeScale, AudioListener.volume));
@@ -80,10 +81,7 @@ namespace UnityEngine
 						drawn.Add("guitexture " + guiTexture.texture.name + " " + guiTexture.pixelInset);
 				}
 			}
-			SendAll("OnGUI");
-			repaint = false;
-			Input.tap = null;
-			Input.key = null;
+			Send("OnGUI", anyAccess);
 			if (levelToLoad >= 0)
 			{
 				happened.Add("load " + levelToLoad);
@@ -92,17 +90,12 @@ namespace UnityEngine
 			}
 		}
 
-		// Calls the public method on the scene's behaviours that have it, as SendMessage does.
-		public static void Send(string method)
+		// Calls the method on the scene's behaviours that have it: the player sends public ones, as
+		// SendMessage does, and the engine its messages, private ones too.
+		public static void Send(string method, BindingFlags access = BindingFlags.Public)
 		{
 			foreach (MonoBehaviour behaviour in Behaviours())
-				Send(behaviour, method, BindingFlags.Public);
-		}
-
-		static void SendAll(string message)
-		{
-			foreach (MonoBehaviour behaviour in Behaviours())
-				Send(behaviour, message, BindingFlags.Public | BindingFlags.NonPublic);
+				Send(behaviour, method, access);
 		}
 
 		static void Send(MonoBehaviour behaviour, string method, BindingFlags access)
