@@ -202,9 +202,9 @@ public class GameControllerScript : MonoBehaviour
 		mins=((int)(presentLevelTimer/60));
 		secs = (int)(presentLevelTimer%60);
 		levelTime = string.Format("{0:00}:{1:00}", mins,secs);
-		// The Escape/back key pauses from any state and mutes audio. Audio is turned back on only
-		// by the resume buttons, and only when sound is not off.
-		if(Input.GetKeyDown(KeyCode.Escape))
+		// The Escape/back key pauses from any state but game over and level clear, and mutes audio.
+		// Audio is turned back on only by the resume buttons, and only when sound is not off.
+		if(Input.GetKeyDown(KeyCode.Escape) && !isGameOver && !isLevelClear)
 		{
 			
 			if(Buttons != null)
@@ -219,7 +219,10 @@ public class GameControllerScript : MonoBehaviour
 					Buttons.SetActive (false);
 				}
 				Debug.Log("Couldn't find it");
-				Buttons = GameObject.Find("ExcavatorButtons");
+				if(Buttons == null)
+				{
+					Buttons = GameObject.Find("ExcavatorButtons");
+				}
 				if(Buttons != null)
 				{
 					Buttons.SetActive (false);
@@ -385,6 +388,10 @@ public class GameControllerScript : MonoBehaviour
 				if(Buttons != null)
 				{
 					Buttons.SetActive(true);
+				}
+				if(canvasElements != null)
+				{
+					canvasElements.SetActive(true);
 				}
 				if(PlayerPrefs.GetInt("SoundStatus")==0)
 				{

@@ -495,6 +495,7 @@ public class MainMenu : MonoBehaviour
                             isModeSelection = false;
                             isLevelSelection = true;
                             levelsCleared = PlayerPrefs.GetInt("LevelsClearedInAm");
+                            selectedLevel = 1;
 
                     }
 
@@ -509,6 +510,7 @@ public class MainMenu : MonoBehaviour
                         isModeSelection = false;
                         isLevelSelection = true;
                         levelsCleared = PlayerPrefs.GetInt("LevelsClearedInAm");
+                        selectedLevel = 1;
 
             }
 
@@ -520,6 +522,7 @@ public class MainMenu : MonoBehaviour
                                 isModeSelection = false;
                                 isLevelSelection = true;
                                 levelsCleared = PlayerPrefs.GetInt("LevelsClearedInPro");
+                                selectedLevel = 1;
 
 
 
@@ -535,6 +538,7 @@ public class MainMenu : MonoBehaviour
                         isModeSelection = false;
                         isLevelSelection = true;
                         levelsCleared = PlayerPrefs.GetInt("LevelsClearedInPro");
+                        selectedLevel = 1;
               
 
             }

@@ -104,7 +104,9 @@ public class JobTests
 		Assert.Contains("button 30 192 216 ", Play("tap 500 500", LevelTap(4)));
 		Assert.Contains("button 30 960 216 ", Play(LevelTap(3)));
 		Assert.Contains("button 30 768 702 ", Play(LevelTap(9)));
-		Assert.Contains("button 47 ", Play("tap 100 950"));
+		Assert.Contains("button 47 ", Play(LevelTap(3), "tap 100 950"));
+		Assert.Contains("button 30 192 216 ", Play("tap 1300 500"));
+		Play("tap 100 950");
 		string load = Play("tap 500 500", LevelTap(3), "tap 1650 900");
 		Assert.Contains("sound click\nload 3\nscene 0  timeScale 1  volume 1\ntexture loading 0 0 1920 1080\n", load);
 		Assert.Equal(3, Application.loadedLevel);
@@ -197,10 +199,14 @@ public class JobTests
 		string resumed = Play("tap 1130 430");
 		Assert.Contains("timeScale 1  volume 1\nguitexture pause ", resumed);
 		Assert.NotNull(GameObject.Find("Canvas"));
+		GameControllerScript game = GameObject.Find("GameController").GetComponent<GameControllerScript>();
+		game.Buttons.name = "Buttons(Clone)";
+		game.Buttons = null;
 		Play("key Escape");
 		Assert.Equal(2, PlayerPrefs.GetInt("PauseCounter"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Pause"));
-		Assert.Contains("load 1\n", Play("tap 1130 800"));
+		Assert.Contains("guitexture pause ", Play("tap 1130 430"));
+		Assert.Contains("load 1\n", Play("key Escape", "tap 1130 800"));
 		Play("wait 0.02");
 		Assert.Equal(0, PlayerPrefs.GetInt("Pause"));
 		Assert.Contains("load 0\n", Play("key Escape", "tap 1130 620"));
@@ -222,6 +228,7 @@ public class JobTests
 		Assert.Contains("timeScale 0  volume 0\ntexture menu panel ", over);
 		Assert.Contains("button 45 ", over);
 		Assert.Equal(1, PlayerPrefs.GetInt("GameOver"));
+		Assert.Contains("button 45 ", Play("key Escape"));
 		Assert.Contains("load 3\n", Play("tap 1130 700"));
 		Play("wait 0.02");
 		Assert.Equal(0, PlayerPrefs.GetInt("GameOver"));
@@ -239,6 +246,7 @@ public class JobTests
 		Assert.Contains("button 44 ", clear);
 		Assert.Equal(1, PlayerPrefs.GetInt("LevelClear"));
 		Assert.Equal(3, PlayerPrefs.GetInt("LevelsClearedInAm"));
+		Assert.Contains("button 42 ", Play("key Escape"));
 		Assert.Contains("load 3\n", Play("tap 1130 430"));
 		Play("wait 0.02", "tap 10 10", "send NextObjective");
 		Assert.Contains("load 3\n", Play("tap 1130 800"));
