@@ -131,7 +131,7 @@ public class GameControllerScript : MonoBehaviour
 		isGamePlay=false;
 		isObjective=true;
 		
-		loadingBG = (Resources.Load ("main menu 01", typeof(Texture))) as Texture;
+		loadingBG = Resources.Load ("main menu 01", typeof(Texture)) as Texture;
 		
 		// Row is the "Mode" pref (0 or 1) and column is the loaded scene index, so both must stay
 		// in range of the 2x10 gameTimer table. For example, Mode 1 in scene 3 starts the
@@ -199,7 +199,7 @@ public class GameControllerScript : MonoBehaviour
 		}
 		// The countdown is formatted as mm:ss. For example, 125.7 seconds becomes "02:05". This
 		// runs every frame, even outside gameplay.
-		mins=((int)(presentLevelTimer/60));
+		mins=(int)(presentLevelTimer/60);
 		secs = (int)(presentLevelTimer%60);
 		levelTime = string.Format("{0:00}:{1:00}", mins,secs);
 		// The Escape/back key pauses from any state but game over and level clear, and mutes audio.
@@ -520,7 +520,6 @@ public class GameControllerScript : MonoBehaviour
 			}
 			
 			//Level Management
-			int level = Application.loadedLevel;
 			// The highest unlocked level is stored per mode and only ever raised, as the loaded
 			// index plus 1. Clearing scene 3 stores 4 unless a higher value is already saved.
 			if(PlayerPrefs.GetInt("Mode") == 0)
@@ -597,8 +596,7 @@ public class GameControllerScript : MonoBehaviour
 		{
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadingBG);
 			skin.customStyles[6].fontSize = Screen.height/10;
-			string load = "Loading";
-			GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.9f,0,0),load,skin.customStyles[6]);
+			GUI.Label(new Rect(Screen.width*0.7f,Screen.height*0.9f,0,0),"Loading",skin.customStyles[6]);
 		}
 		
 
