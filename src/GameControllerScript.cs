@@ -298,40 +298,40 @@ public class GameControllerScript : MonoBehaviour
 		else if(isObjective)
 		{
 			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),BGTex);
-			string ques = string.Empty;
+			string briefing = string.Empty;
 			switch(Application.loadedLevel)
 			{
 			case 1:
-				ques = "Welcome to Offroad Bus Driving\nDrive the Bus to Transport\nthe Tourists to the Park";
+				briefing = "Welcome to Offroad Bus Driving\nDrive the Bus to Transport\nthe Tourists to the Park";
 				break;
 			case 2:
-				ques = "Good Job\nTake the Tourists to the\nPicnic Point";
+				briefing = "Good Job\nTake the Tourists to the\nPicnic Point";
 				break;
 			case 3:
-				ques = "Ready for More Challenges?\nThere has been a Land Slide\nRescue the Tourists";
+				briefing = "Ready for More Challenges?\nThere has been a Land Slide\nRescue the Tourists";
 				break;
 			case 4:
-				ques = "The Land Slide has blocked\nthe Roads. Drive Carefully and \nTransport the Tourists to Safety";
+				briefing = "The Land Slide has blocked\nthe Roads. Drive Carefully and \nTransport the Tourists to Safety";
 				break;
 			case 5:
-				ques = "Well done on your Last Mission\nBack to Duty\nTransport the Tourists Again";
+				briefing = "Well done on your Last Mission\nBack to Duty\nTransport the Tourists Again";
 				break;
 			case 6:
-				ques = "The storm has wrecked the\nPassage. Watch out for\nRocks and Fallen Trees";
+				briefing = "The storm has wrecked the\nPassage. Watch out for\nRocks and Fallen Trees";
 				break;
 			case 7:
-				ques = "One of the Tourists is Injured\nRush him to the Hospital";
+				briefing = "One of the Tourists is Injured\nRush him to the Hospital";
 				break;
 			case 8:
-				ques = "Your Last Mission\nGet back to Duty without\nCrashing the Bus";
+				briefing = "Your Last Mission\nGet back to Duty without\nCrashing the Bus";
 				break;
 			case 9:
-				ques = "Free Roam!";
+				briefing = "Free Roam!";
 				break;
 			default:
 				break;
 			}
-			GUI.Label(new Rect(Screen.width*0.25f,Screen.height*0.25f,Screen.width*0.3f,Screen.height*0.2f),ques,skin.customStyles[31]);
+			GUI.Label(new Rect(Screen.width*0.25f,Screen.height*0.25f,Screen.width*0.3f,Screen.height*0.2f),briefing,skin.customStyles[31]);
 		}
 		else if(isPause)
 		{
