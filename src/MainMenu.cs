@@ -340,8 +340,8 @@ public class MainMenu : MonoBehaviour
             // The icon style reflects the current controlType, so the highlight moves on the next
             // OnGUI pass after a tap.
             if (controlType == 0)
-                buttonStyle = 8;
-            else buttonStyle = 9;
+                buttonStyle = BA;
+            else buttonStyle = BD;
 
             if (GUI.Button(new Rect(Screen.width * 0.12f, Screen.height * 0.27f, Screen.width * 0.185f, Screen.height * 0.26f), string.Empty, skin.customStyles[buttonStyle]))
 
@@ -385,8 +385,8 @@ public class MainMenu : MonoBehaviour
 
             // For type 2 the selected style is 7 (TD) and the unselected one is 6 (TA).
             if (controlType == 2)
-                buttonStyle = 7;
-            else buttonStyle = 6;
+                buttonStyle = TD;
+            else buttonStyle = TA;
             
             if (GUI.Button(new Rect(Screen.width * 0.71f, Screen.height * 0.27f, Screen.width * 0.2f, Screen.height * 0.26f), string.Empty, skin.customStyles[buttonStyle]))
 
@@ -501,9 +501,7 @@ public class MainMenu : MonoBehaviour
 
             // The same frame-plus-icon pairing as the settings screen. Either rect selects the
             // mode.
-            GUIStyle press = skin.customStyles[48];
-                        
-            if (GUI.Button(new Rect(Screen.width * 0.175f, Screen.height * 0.38f, Screen.width * 0.2f, Screen.height * 0.24f), string.Empty, press))
+            if (GUI.Button(new Rect(Screen.width * 0.175f, Screen.height * 0.38f, Screen.width * 0.2f, Screen.height * 0.24f), string.Empty, skin.customStyles[48]))
 
             {
                         PlayerPrefs.SetInt("Mode", 0);  
@@ -529,9 +527,7 @@ public class MainMenu : MonoBehaviour
                             }
 
 
-            // press is reused for the second mode's icon style.
-            press = skin.customStyles[47];
-            if (GUI.Button(new Rect(Screen.width * 0.575f, Screen.height * 0.38f, Screen.width * 0.2f, Screen.height * 0.24f), string.Empty, press))
+            if (GUI.Button(new Rect(Screen.width * 0.575f, Screen.height * 0.38f, Screen.width * 0.2f, Screen.height * 0.24f), string.Empty, skin.customStyles[47]))
 
             {
                         PlayerPrefs.SetInt("Mode", 1);
